@@ -1,0 +1,16 @@
+using Microsoft.Maui.Controls;
+namespace BRI_Calculator
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            this.InitializeComponent();
+        }
+        protected override global::Microsoft.Maui.Controls.Window CreateWindow(global::Microsoft.Maui.IActivationState? activationState)
+        {
+            // Each new window gets its own AppShell, whose only content is MainPage.
+            return new Window(new AppShell());
+        }
+    }
+}
