@@ -3,7 +3,6 @@ namespace __XamlGeneratedCode__
     /// <summary>
     /// Represents the Resources/Styles/Styles.xaml part of the code
     /// </summary>
-    [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute(@"Resources\Styles\Styles.xaml")]
     [global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public partial class __Type9A8735FB1A3C5B3F: global::Microsoft.Maui.Controls.ResourceDictionary
