@@ -54,7 +54,8 @@ namespace Microsoft.Maui
                 Window.Page!.SendBackButtonPressed();
                 return;
             }
-            var (name, text) = command.StartsWith("tap ") ? (command[4..], null) : (command.Split('=', 2)[0], command.Split('=', 2)[1]);
+            var typed = command.Split('=', 2);
+            var (name, text) = command.StartsWith("tap ") ? (command[4..], null) : (typed[0], typed[1]);
             var view = Visible(Page).First(v => v.StyleId == name || (text == null && v is Button b && b.Text == name));
             switch (view)
             {
