@@ -1,3 +1,4 @@
+using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 namespace BRI_Calculator
 {
@@ -7,7 +8,7 @@ namespace BRI_Calculator
         {
             this.InitializeComponent();
         }
-        protected override global::Microsoft.Maui.Controls.Window CreateWindow(global::Microsoft.Maui.IActivationState? activationState)
+        protected override Window CreateWindow(IActivationState? activationState)
         {
             // Each new window gets its own AppShell, whose only content is MainPage.
             return new Window(new AppShell());
