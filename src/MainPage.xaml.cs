@@ -29,10 +29,10 @@ namespace BRI_Calculator
             double heightM = heightCm / 100.0;
             // This is the waist radius in metres: circumference divided by 2π, e.g. 94 cm gives
             // about 0.1496 m.
-            double waistM = (waistCm / 100.0) / (2 * Math.PI);
+            double waistRadiusM = (waistCm / 100.0) / (2 * Math.PI);
             // Half the height, e.g. 180 cm gives 0.9 m.
-            double a = 0.5 * heightM;
-            double ratioSquared = Math.Pow(waistM / a, 2);
+            double halfHeightM = 0.5 * heightM;
+            double ratioSquared = Math.Pow(waistRadiusM / halfHeightM, 2);
             // A ratio above 1 would give Sqrt a negative argument and a NaN result. The guard also
             // rejects exactly 1.
             if (ratioSquared >= 1)
