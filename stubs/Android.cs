@@ -18,6 +18,5 @@ namespace Android.Runtime
     public enum JniHandleOwnership
     {
         DoNotTransfer,
-        TransferLocalRef,
     }
 }
